@@ -1,0 +1,9 @@
+namespace cytaro.talravio.bdsem.bean
+{
+    /// <summary>
+    /// No members; it exists only as a type.
+    /// </summary>
+    class SemBaiDuPlanDeviceBean
+    {
+    }
+}
