@@ -24,14 +24,9 @@ namespace cytaro.talravio.bdsem.service
                     {
                         try
                         {
-                            softNode.SelectSingleNode("version");
-                            softNode.SelectSingleNode("description");
-                            softNode.SelectSingleNode("filedir");
-                            softNode.SelectSingleNode("forceupdate");
                             XmlNode webUrlNode = softNode.SelectSingleNode("weburl");
                             XmlNode serverUrlNode = softNode.SelectSingleNode("serverurl");
                             XmlNode regUrlNode = softNode.SelectSingleNode("regurl");
-                            softNode.SelectSingleNode("payurl");
                             XmlNode adUrlNode = softNode.SelectSingleNode("adurl");
                             XmlNode guideUrlNode = softNode.SelectSingleNode("guideurl");
                             XmlNode questionUrlNode = softNode.SelectSingleNode("questionurl");
@@ -99,7 +94,6 @@ namespace cytaro.talravio.bdsem.service
                             XmlNode webUrlNode = softNode.SelectSingleNode("weburl");
                             XmlNode serverUrlNode = softNode.SelectSingleNode("serverurl");
                             XmlNode regUrlNode = softNode.SelectSingleNode("regurl");
-                            softNode.SelectSingleNode("payurl");
                             XmlNode adUrlNode = softNode.SelectSingleNode("adurl");
                             XmlNode guideUrlNode = softNode.SelectSingleNode("guideurl");
                             XmlNode questionUrlNode = softNode.SelectSingleNode("questionurl");
@@ -221,7 +215,6 @@ namespace cytaro.talravio.bdsem.service
 
         public bool doDownLoadLiveUpdate(string liveUpdateFileUrl)
         {
-            bool flag = false;
             try
             {
                 HttpWebRequest wr = (HttpWebRequest)WebRequest.Create(new Uri(liveUpdateFileUrl));
@@ -249,7 +242,7 @@ namespace cytaro.talravio.bdsem.service
             catch
             {
             }
-            return flag;
+            return false;
         }
     }
 }
