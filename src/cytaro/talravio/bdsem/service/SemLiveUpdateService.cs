@@ -58,7 +58,7 @@ namespace cytaro.talravio.bdsem.service
                             SemParUtils.updatePriceSleepTime = SemCommonUtils.strToInt(updatePriceSleepNode.InnerText, 200);
                             SemParUtils.searchRankMinSleepTime = SemCommonUtils.strToInt(rankMinSleepNode.InnerText, 100);
                             SemParUtils.searchRankMaxSleepTime = SemCommonUtils.strToInt(rankMaxSleepNode.InnerText, 200);
-                            SemParUtils.baiduCodeSleepTime = SemCommonUtils.strToInt(codeSleepNode.InnerText, 0x7530);
+                            SemParUtils.baiduCodeSleepTime = SemCommonUtils.strToInt(codeSleepNode.InnerText, 30000);
                             SemParUtils.baiduAdPageCount = SemCommonUtils.strToInt(adPageCountNode.InnerText, 5);
                             SemParUtils.adjustThreadCount = SemCommonUtils.strToInt(threadCountNode.InnerText, 5);
                             break;
@@ -125,7 +125,7 @@ namespace cytaro.talravio.bdsem.service
                             SemParUtils.updatePriceSleepTime = SemCommonUtils.strToInt(updatePriceSleepNode.InnerText, 200);
                             SemParUtils.searchRankMinSleepTime = SemCommonUtils.strToInt(rankMinSleepNode.InnerText, 100);
                             SemParUtils.searchRankMaxSleepTime = SemCommonUtils.strToInt(rankMaxSleepNode.InnerText, 200);
-                            SemParUtils.baiduCodeSleepTime = SemCommonUtils.strToInt(codeSleepNode.InnerText, 0x7530);
+                            SemParUtils.baiduCodeSleepTime = SemCommonUtils.strToInt(codeSleepNode.InnerText, 30000);
                             SemParUtils.baiduAdPageCount = SemCommonUtils.strToInt(adPageCountNode.InnerText, 5);
                             SemParUtils.adjustThreadCount = SemCommonUtils.strToInt(threadCountNode.InnerText, 5);
                             new SemBaiDuDataLocalService().updateParameters();
@@ -158,7 +158,7 @@ namespace cytaro.talravio.bdsem.service
                                     string fileUrl = SemParUtils.fliveupurl + @"liveupdate/cytaroliveupdate.exe";
                                     if ("0".Equals(forceUpdateNode.InnerText) || (checkType == 1))
                                     {
-                                        if (System.Windows.Forms.DialogResult.OK == MessageBox.Show(message, "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk))
+                                        if (DialogResult.OK == MessageBox.Show(message, "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk))
                                         {
                                             if (this.doDownLoadLiveUpdate(fileUrl))
                                             {
